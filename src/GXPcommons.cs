@@ -299,6 +299,65 @@ namespace GeneXus.Programs {
 
 	}
 
+	public class prc_cargar_datos_tablero__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		public CursorDef[] getCursors( )
+		{
+			cursorDefinitions();
+			return def ;
+		}
+
+		private static CursorDef[] def ;
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP00182;
+				prmP00182 = new Object[] {
+				"@AV8TABL_ID"
+				};
+				def= new CursorDef[] {
+					new CursorDef("P00182", "SELECT TOP 1 [TABL_ID], [TARE_ADMI_PARALELO], [TABL_FECHA_VISUALIZACION], [TARE_ESTADO_PLAY], [TARE_ESTADO_STOP], [TABL_TAREAS_VER] FROM [TBCNFTAB10] WHERE [TABL_ID] = @AV8TABL_ID ORDER BY [TABL_ID] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this, prmP00182,1, GxCacheFrequency.OFF,false,true )
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+								IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((string[]) buf[1])[0] = rslt.getString(2);
+					((bool[]) buf[2])[0] = rslt.wasNull(2);
+					((DateTime[]) buf[3])[0] = rslt.getDate(3);
+					((bool[]) buf[4])[0] = rslt.wasNull(3);
+					((long[]) buf[5])[0] = rslt.getLong(4);
+					((bool[]) buf[6])[0] = rslt.wasNull(4);
+					((long[]) buf[7])[0] = rslt.getLong(5);
+					((bool[]) buf[8])[0] = rslt.wasNull(5);
+					((string[]) buf[9])[0] = rslt.getString(6);
+					((bool[]) buf[10])[0] = rslt.wasNull(6);
+					return;
+			}
+		}
+
+		public void setParameters( int cursor ,
+								   IFieldSetter stmt ,
+								   Object[] parms )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					stmt.SetParameter(1, (long)parms[0]);
+					return;
+			}
+		}
+
+	}
+
 	/// <summary>
 	/// Returns the next identifier to use for the table named by the input: TABLERO, AREA, CLIENTE,
 	/// REQUERIMIENTO or PASES.
@@ -523,6 +582,12 @@ namespace GeneXus.Programs {
 
 	public class prc_act_id_tablas__default : DataStoreHelperBase, IDataStoreHelper
 	{
+		public CursorDef[] getCursors( )
+		{
+			cursorDefinitions();
+			return def ;
+		}
+
 		private static CursorDef[] def ;
 		private void cursorDefinitions( )
 		{
