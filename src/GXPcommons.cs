@@ -94,7 +94,7 @@ namespace GeneXus.Programs {
 			// inclusive.
 			while ( AV16GXV1 <= AV9WS_OBTENER_USUARIOSDT_Programa.Count )
 			{
-				AV11Programas_ITEM = ((SdtSDT_SEG_RECURSOS)AV9WS_OBTENER_USUARIOSDT_Programa.Item(AV16GXV1));
+				AV11Programas_ITEM = AV9WS_OBTENER_USUARIOSDT_Programa.Item(AV16GXV1);
 				// Both sides are trimmed before comparing, so padding in the stored resource id or
 				// the requested program code does not prevent a match. The comparison is still
 				// case sensitive.
@@ -103,7 +103,7 @@ namespace GeneXus.Programs {
 					AV12BOOLEAN = true ;
 					if (true) break;
 				}
-				AV16GXV1 = (int)(AV16GXV1+1);
+				AV16GXV1 = AV16GXV1+1;
 			}
 			cleanup();
 		}
@@ -241,8 +241,8 @@ namespace GeneXus.Programs {
 				AV9WebSession.Set("ses_TABL_FECHA_VISUALIZACION", StringUtil.Trim( context.localUtil.DToC( A555TABL_FECHA_VISUALIZACION, 2, "/")));
 				// Status ids are formatted as whole numbers up to 10 characters and trimmed, so
 				// the session holds text such as "3" rather than a padded value.
-				AV9WebSession.Set("ses_TARE_ESTADO_PLAY", StringUtil.Trim( StringUtil.Str( (decimal)(A602TARE_ESTADO_PLAY), 10, 0)));
-				AV9WebSession.Set("ses_TARE_ESTADO_STOP", StringUtil.Trim( StringUtil.Str( (decimal)(A603TARE_ESTADO_STOP), 10, 0)));
+				AV9WebSession.Set("ses_TARE_ESTADO_PLAY", StringUtil.Trim( StringUtil.Str( A602TARE_ESTADO_PLAY, 10, 0)));
+				AV9WebSession.Set("ses_TARE_ESTADO_STOP", StringUtil.Trim( StringUtil.Str( A603TARE_ESTADO_STOP, 10, 0)));
 				AV9WebSession.Set("ses_TABL_TAREAS_VER", StringUtil.Trim( A568TABL_TAREAS_VER));
 				// Only the first matching row is used; later rows, if any, are ignored.
 				if (true) break;
@@ -530,7 +530,7 @@ namespace GeneXus.Programs {
 			// an unrecognised table name both yield 1. Two concurrent callers can read the same
 			// maximum and receive the same identifier, since nothing here reserves or locks the
 			// value.
-			AV9ID = (long)(AV9ID+1);
+			AV9ID = AV9ID+1;
 			cleanup();
 		}
 
