@@ -143,7 +143,6 @@ namespace GeneXus.Programs {
 		private long A71TABL_ID ;
 		private long A602TARE_ESTADO_PLAY ;
 		private long A603TARE_ESTADO_STOP ;
-		private string scmdbuf ;
 		private DateTime A555TABL_FECHA_VISUALIZACION ;
 		private bool n591TARE_ADMI_PARALELO ;
 		private bool n555TABL_FECHA_VISUALIZACION ;
@@ -270,7 +269,6 @@ namespace GeneXus.Programs {
 
 		public override void initialize( )
 		{
-			scmdbuf = "" ;
 			P00182_A71TABL_ID = new long[1] ;
 			P00182_A591TARE_ADMI_PARALELO = new string[] {""} ;
 			P00182_n591TARE_ADMI_PARALELO = new bool[] {false} ;
@@ -370,7 +368,6 @@ namespace GeneXus.Programs {
 		private long A14CLIEID ;
 		private long A117REQ_ID ;
 		private long A95PASE_ID ;
-		private string scmdbuf ;
 		private string AV8tabla ;
 		private IGxDataStore dsAFPrivado ;
 		private IGxDataStore dsDefault ;
@@ -550,7 +547,6 @@ namespace GeneXus.Programs {
 
 		public override void initialize( )
 		{
-			scmdbuf = "" ;
 			P00162_A71TABL_ID = new long[1] ;
 			P00163_A9AREID = new long[1] ;
 			P00164_A14CLIEID = new long[1] ;
